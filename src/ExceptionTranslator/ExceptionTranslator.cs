@@ -1,0 +1,47 @@
+using System;
+using System.Security.Cryptography;
+
+namespace ExceptionTranslator
+{
+    //-------------------------------------------------------------------
+    /// <summary>
+    /// An instance branch interface for Exception object translate.
+    /// </summary>
+    public abstract class AbstractTranslator
+    {
+
+        internal static AbstractTranslator getExceptionTranslator()
+        {
+            MySQL.MySQLTranslator result = new MySQL.MySQLTranslator();
+
+            return result;
+        }
+
+        public static Exception ThrowException( Exception e )
+        {
+            if( e is AppcationExceptions.CommonException )
+                return e;
+
+            if ( e is NHibernate.ADOException )
+            {
+                NHibernate.ADOException sqlSetBadException = e as NHibernate.ADOException;
+                if (sqlSetBadException == null)
+                {
+                    return e;
+                }
+
+                MySql.Data.MySqlClient.MySqlException sqlEx =
+                    sqlSetBadException.InnerException as MySql.Data.MySqlClient.MySqlException;                
+
+                if (sqlEx == null)
+                {
+                    return new AppcationExceptions.CommonException( 0 );
+                }
+                else
+                    return new AppcationExceptions.CommonException( sqlEx.Number );
+            }
+
+            return e;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using AppcationExceptions; 
+
+namespace ExceptionTranslator.MySQL
+{
+    //-------------------------------------------------------------------
+    internal class MySQLTranslator : AbstractTranslator
+    {
+
+    }
+}
