@@ -1,5 +1,3 @@
-using AppcationExceptions; 
-
 namespace ExceptionTranslator.MySQL
 {
     //-------------------------------------------------------------------
