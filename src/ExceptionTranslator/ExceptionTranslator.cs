@@ -23,14 +23,14 @@ namespace ExceptionTranslator
 
             if ( e is NHibernate.ADOException )
             {
-                NHibernate.ADOException sqlSetBadException = e as NHibernate.ADOException;
-                if (sqlSetBadException == null)
+                NHibernate.ADOException adoException = e as NHibernate.ADOException;
+                if (adoException == null)
                 {
                     return e;
                 }
 
                 MySql.Data.MySqlClient.MySqlException sqlEx =
-                    sqlSetBadException.InnerException as MySql.Data.MySqlClient.MySqlException;                
+                    adoException.InnerException as MySql.Data.MySqlClient.MySqlException;                
 
                 if (sqlEx == null)
                 {
