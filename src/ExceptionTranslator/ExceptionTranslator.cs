@@ -11,9 +11,7 @@ namespace ExceptionTranslator
 
         internal static AbstractTranslator getExceptionTranslator()
         {
-            MySQL.MySQLTranslator result = new MySQL.MySQLTranslator();
-
-            return result;
+            return new MySQL.MySQLTranslator();
         }
 
         public static Exception ThrowException( Exception e )
